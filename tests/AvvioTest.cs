@@ -27,10 +27,11 @@ namespace OK_Calcoli
 
 		public AvvioTest()
 		{
-			ini = Path.Combine(cartella, "win", "pregeo.ini");
-			Directory.CreateDirectory(Path.Combine(cartella, "win"));
+			string windows = Path.Combine(cartella, "win");
+			ini = Path.Combine(windows, "pregeo.ini");
+			Directory.CreateDirectory(windows);
 			Environment.CurrentDirectory = cartella;
-			Environment.SetEnvironmentVariable("windir", Path.Combine(cartella, "win"));
+			Environment.SetEnvironmentVariable("windir", windows);
 			File.WriteAllText(comuntLocale, "A662 BARI");
 		}
 
@@ -134,7 +135,7 @@ namespace OK_Calcoli
 		}
 
 		[Fact]
-		public void CreaLeCartelleETogleSolaLettura()
+		public void CreaLeCartelleEToglieSolaLettura()
 		{
 			File.WriteAllText(ini, Righe("[DISCHI]", "DskAPPLexe=C:"));
 			File.SetAttributes(ini, FileAttributes.ReadOnly);
