@@ -87,11 +87,10 @@ namespace OK_Calcoli
 				{
 					Pregeo.ProvDiComp = sezione;
 					// "righe" is replaced here by the "=" split of the whole section. Element 1 is
-					// the text after the first "=", up to the next "=", and it may include line
-					// breaks and the next key name.
+					// the text after the first "=", and only its first line is kept.
 					righe = Strings.Split(Pregeo.ProvDiComp, "=", -1, CompareMethod.Binary);
 					// Throws IndexOutOfRange if the section contains no "=".
-					Pregeo.LibrettoSplit.PregeoSiglaProvDiComp = righe[1];
+					Pregeo.LibrettoSplit.PregeoSiglaProvDiComp = Strings.Split(righe[1], Environment.NewLine, -1, CompareMethod.Binary)[0];
 				}
 				if (Strings.InStr(sezione, "TIPO_CATASTO]", CompareMethod.Binary) > 0)
 				{

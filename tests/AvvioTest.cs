@@ -60,7 +60,7 @@ namespace OK_Calcoli
 		public void LeggeOgniSezioneDiPregeoIni()
 		{
 			string dischi = "DISCHI]" + Righe("", "DskAPPLexe= D:\\PREGEO", "DskAPPLada=E:\\ADA", "DskAPPLtmp=F:", "FILE_DISTANZETAF= dist.taf ");
-			string provDiComp = "PROV_DI_COMP]" + Righe("", "sigla=RM");
+			string provDiComp = "PROV_DI_COMP]" + Righe("", "sigla=RM", "altro=1");
 			string tipoCatasto = "TIPO_CATASTO]" + Righe("", "tipo=T");
 			string datiRedattore = "DATI REDATTORE]" + Righe("", "nome=MARIO ", "cognome=ROSSI ", "qualifica=GEOMETRA ", "provincia=ROMA ", "codc= RSSMRA80A01H501U ", "numero=1234 ", "sigla prov.=RM ");
 			string lastProt = "LAST_PROT]" + Righe("", "ultimoprot=PR12345", "altro=1");
@@ -70,7 +70,7 @@ namespace OK_Calcoli
 			Program.Main();
 			Assert.Equal(new string[] { dischi, provDiComp, tipoCatasto, datiRedattore, lastProt, datiTecnico, defaultini }, new string[] { Pregeo.Dischi, Pregeo.ProvDiComp, Pregeo.TipoCatasto, Pregeo.DatiRedattore, Pregeo.LastProt, Pregeo.DatiTecnico, Pregeo.Defaultini });
 			Assert.Equal(new string[] { "D:", "E:", "F:", " dist.taf " }, new string[] { Pregeo.DrivePregeoProg, Pregeo.DrivePregeoADA, Pregeo.DrivePregeoTMP, Pregeo.MisurateAssociate });
-			Assert.Equal("RM" + Environment.NewLine, Pregeo.LibrettoSplit.PregeoSiglaProvDiComp);
+			Assert.Equal("RM", Pregeo.LibrettoSplit.PregeoSiglaProvDiComp);
 			Assert.Equal(new string[] { "ROSSI ", "MARIO ", "GEOMETRA ", "ROMA ", "RSSMRA80A01H501U", "1234 ", "RM " }, new string[] { Pregeo.LibrettoSplit.TecnicoCognome, Pregeo.LibrettoSplit.TecnicoNome, Pregeo.LibrettoSplit.TecnicoQualifica, Pregeo.LibrettoSplit.TecnicoProvincia, Pregeo.LibrettoSplit.TecnicoCodiceFiscale, Pregeo.LibrettoSplit.TecnicoNumeroIscrizione, Pregeo.LibrettoSplit.TecnicoSiglaProvincia });
 			Assert.Equal(new string[] { "PR12345", "12345", "LUIGI BIANCHI" }, new string[] { Pregeo.LibrettoSplit.NomeLibrettoDat, Pregeo.LibrettoSplit.PregeoProtocollo, Pregeo.LibrettoSplit.Tecnico });
 			Assert.Equal(new string[] { "10", "1", "2", "3", "4", "5", "6", "7", " 8" }, new string[] { Pregeo.Default_GFSIZE, Pregeo.Default_LibrettoOn, Pregeo.Default_GraficaOn, Pregeo.Default_ElaborazioneOn, Pregeo.Default_PoligonaleOn, Pregeo.Default_SuperficiOn, Pregeo.Default_ModelloOn, Pregeo.Default_BckOn, Pregeo.Default_MessaggiOn });
