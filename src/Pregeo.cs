@@ -2,7 +2,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -16,7 +15,6 @@ namespace OK_Calcoli
 		/// and returns early, so the land-quality table, the read-only reset and the folder
 		/// creation are all skipped.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]
 		public static void CaricaRisorsePregeo()
 		{
 			// Default program drive, kept when the INI has no DskAPPLexe entry. Everything later
